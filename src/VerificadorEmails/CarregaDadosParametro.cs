@@ -1,0 +1,23 @@
+using ChilkatDotNet2;
+using System.Data.OleDb;
+using GemBox.Spreadsheet;
+using Ionic.Zip;
+using System.Windows.Forms;
+
+namespace VerificadorEmails
+{
+    /// <summary>
+    /// Groups the worksheet index with the CSV type so both travel as one value.
+    /// </summary>
+    internal struct CarregaDadosParametro
+    {
+        public int workSheetIndex;
+        public CsvType csvTp;
+
+        public CarregaDadosParametro(int w, CsvType ct)
+        {
+            this.workSheetIndex = w;
+            this.csvTp = ct;
+        }
+    }
+}

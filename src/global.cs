@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+using System.Resources;
+using Ionic.Zip;
+using DevComponents.DotNetBar;
+using DevComponents.AdvTree;
+using ZedGraph;
+using GemBox.Spreadsheet;
+using ChilkatDotNet2;
+using PString;
+using System.Data.OleDb;
+using System.Data.SqlServerCe;
