@@ -388,7 +388,7 @@ namespace VerificadorEmail
                     i++;
                 }
 
-                while (dr.Read() && !(i > fim))
+                while (i < fim && dr.Read())
                 {
                     i++;
                     tablePage.Rows.Add(new object[] { dr.GetString(0), Convert.ToInt32(dr.GetValue(1)), Convert.ToString(dr.GetString(2)) });
@@ -405,7 +405,7 @@ namespace VerificadorEmail
             setDataGridViewX1ColunaHeaderText(colsStr);
             // Column 2 (status) is narrowed to the minimum width. Workers and CellFormatting still
             // read it, so it must stay bound.
-            cols = new Int32[] { 2, 0 };
+            cols = new Int32[] { 2, 2 };
             setDataGridViewX1MinimumWidth(2);
             setDataGridViewX1ColunaWidth(cols);
             cols = new Int32[] { 3, 400 };

@@ -208,7 +208,7 @@ namespace VerificadorEmails
             this.panel6.SuspendLayout();
             this.panelExcel.SuspendLayout();
             this.panel3.SuspendLayout();
-            this.pictureBox1.BeginInit();
+            ((ISupportInitialize) this.pictureBox1).BeginInit();
             this.panelSeparadorCAmpo.SuspendLayout();
             this.panelEx1.SuspendLayout();
             base.SuspendLayout();
@@ -462,7 +462,7 @@ namespace VerificadorEmails
             this.panel6.ResumeLayout(false);
             this.panelExcel.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
-            this.pictureBox1.EndInit();
+            ((ISupportInitialize) this.pictureBox1).EndInit();
             this.panelSeparadorCAmpo.ResumeLayout(false);
             this.panelEx1.ResumeLayout(false);
             base.ResumeLayout(false);
