@@ -10,15 +10,17 @@ using Xunit;
 namespace VerificadorEmail.Tests
 {
     /// <summary>
-    /// A user folder of the tests' own, and the shipped database beside the test host, where the
+    /// A user folder and settings of the tests' own, and the shipped database beside the test host, where the
     /// program looks for it (Application.StartupPath).
     /// </summary>
     static class Ambiente
     {
         static Ambiente()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME",
-                Path.Combine(Path.GetTempPath(), "verificador-testes-" + Guid.NewGuid().ToString("N")));
+            // Mono keeps the user folder under XDG_CONFIG_HOME and the settings under XDG_DATA_HOME.
+            string pasta = Path.Combine(Path.GetTempPath(), "verificador-testes-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", pasta);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", pasta);
             string destino = Path.Combine(Application.StartupPath, Util.nomeArquivoBanco);
             if (!File.Exists(destino))
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Util.nomeArquivoBanco), destino);
