@@ -2,6 +2,7 @@
 // members the program sets (LabelX, ButtonX, TextBoxX, CheckBoxX, ComboBoxEx, IntegerInput, PanelEx,
 // DataGridViewX, Office2007Form).
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -196,6 +197,63 @@ namespace DevComponents.DotNetBar.Controls
         public void EndInit()
         {
             ((ISupportInitialize)this).EndInit();
+        }
+
+        private Rectangle? recorte;
+
+        /// <summary>
+        /// Mono paints every cell of a row whatever the clip, so CellFormatting is raised for cells
+        /// .NET would not paint; a handler that sets another cell's value invalidates it again and
+        /// the grid repaints without end. Here formatting is raised only for cells in the clip.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            recorte = e.ClipRectangle;
+            try
+            {
+                base.OnPaint(e);
+            }
+            finally
+            {
+                recorte = null;
+            }
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            if (recorte.HasValue && e.RowIndex >= 0 && e.ColumnIndex >= 0
+                && !recorte.Value.IntersectsWith(GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false)))
+            {
+                return;
+            }
+            base.OnCellFormatting(e);
+        }
+
+        /// <summary>
+        /// Mono binds the data source anew when the handle is created, which makes new columns and
+        /// loses the widths set before (.NET keeps them); they are put back on the new columns.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            List<DataGridViewColumn> antes = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn c in Columns)
+            {
+                antes.Add(c);
+            }
+            base.OnHandleCreated(e);
+            foreach (DataGridViewColumn velha in antes)
+            {
+                foreach (DataGridViewColumn nova in Columns)
+                {
+                    if (nova != velha && nova.DataPropertyName.Length > 0 && nova.DataPropertyName == velha.DataPropertyName)
+                    {
+                        nova.MinimumWidth = velha.MinimumWidth;
+                        nova.Width = velha.Width;
+                        nova.AutoSizeMode = velha.AutoSizeMode;
+                        nova.HeaderText = velha.HeaderText;
+                    }
+                }
+            }
         }
     }
 
