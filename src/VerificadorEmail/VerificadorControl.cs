@@ -2247,12 +2247,12 @@ namespace VerificadorEmail
 
         private void tsbContato_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(rm.GetString("contatoLink"));
+            Util.abreLink(rm.GetString("contatoLink"));
         }
 
         private void tsbAjudaNaWeb_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(rm.GetString("ajudaWebLink"));
+            Util.abreLink(rm.GetString("ajudaWebLink"));
         }
 
         private void tsbSobre_Click(object sender, EventArgs e)

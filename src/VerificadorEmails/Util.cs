@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -62,6 +63,18 @@ namespace VerificadorEmails
             if (minutos > 0)
                 return minutos + " min " + segundos + " s";
             return segundos + " s";
+        }
+
+        /// <summary>
+        /// Hands a link to the system's opener. Mono's shell execute (6.8) finds xdg-open and then
+        /// fails without running it, so off Windows the link goes to xdg-open itself.
+        /// </summary>
+        public static void abreLink(string link)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", link);
+            else
+                Process.Start(link);
         }
 
         public static object[] checkEmailWS(string url, string email, string from)
