@@ -1377,7 +1377,7 @@ namespace VerificadorEmail
                     {
                         setTextoLblMsg(rm.GetString("sintaxeIncorreta"));
                         // An invalid address is discarded and the cell goes back to its old value.
-                        dataGrid.CancelEdit();
+                        dataGrid.Rows[e.RowIndex].Cells[1].Value = oldEmailEdit;
 
                     }
                 }
@@ -1634,13 +1634,13 @@ namespace VerificadorEmail
         /// <returns></returns>
         private int getMaxPages()
         {
-            // Uses integer division plus one: 1200 rows gives 1200 / 500 + 1 = 3. An empty result
+            // Uses integer division plus one: 1200 rows gives (1200 - 1) / 500 + 1 = 3. An empty result
             // gives 0, which habilitaControlesNavegacao treats as having nowhere to go.
             int total = getTotalRecords();
             if (total == 0)
                 return 0;
             else
-                return (total / Convert.ToInt32(QTD_MAX_PAGE)) + 1;
+                return ((total - 1) / Convert.ToInt32(QTD_MAX_PAGE)) + 1;
         }
 
         /// <summary>
