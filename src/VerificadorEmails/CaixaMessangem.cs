@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
@@ -40,7 +41,13 @@ namespace VerificadorEmails
             }
 
             if (form != null && form.InvokeRequired)
-                return (DialogResult)form.Invoke(new Func<DialogResult>(() => MessageBox.Show(texto, titulo, botoes, icon)));
+            {
+                // A worker stopped (aborted) before its box came up is no longer waiting: no box.
+                Thread chamador = Thread.CurrentThread;
+                return (DialogResult)form.Invoke(new Func<DialogResult>(() =>
+                    (chamador.ThreadState & (ThreadState.AbortRequested | ThreadState.Aborted | ThreadState.Stopped)) != 0
+                        ? DialogResult.None : MessageBox.Show(texto, titulo, botoes, icon)));
+            }
             return MessageBox.Show(texto, titulo, botoes, icon);
         }
     }

@@ -441,6 +441,30 @@ namespace DevComponents.DotNetBar
             faixa.SendToBack();
         }
 
+        /// <summary>
+        /// Gives the controls of the hidden tabs their handles too. Under mono a control without a
+        /// handle answers InvokeRequired false and Invoke runs on the caller's thread (.NET
+        /// marshals through the nearest parent that has one), so a worker setting a label on a
+        /// hidden tab through Invoke would not reach the UI thread.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            CriaHandles(this);
+        }
+
+        private static void CriaHandles(Control pai)
+        {
+            foreach (Control c in pai.Controls)
+            {
+                if (!c.IsHandleCreated)
+                {
+                    c.Handle.ToString();
+                }
+                CriaHandles(c);
+            }
+        }
+
         private void Montar()
         {
             if (iniciando)

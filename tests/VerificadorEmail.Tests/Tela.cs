@@ -32,7 +32,8 @@ namespace VerificadorEmail.Tests
                 abertas.Add(f);
             foreach (Form f in abertas)
             {
-                if (!f.Visible || f.InvokeRequired)
+                // A box under another modal box is disabled and cannot close until that one does.
+                if (!f.Visible || !f.Enabled || f.InvokeRequired)
                     continue;
                 if (f.GetType().Name == "MessageBoxForm")
                 {
