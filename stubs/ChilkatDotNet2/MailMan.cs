@@ -30,6 +30,9 @@ namespace Chilkat
         public string MxLookup(string email)
         {
             string dominio = email.Substring(email.LastIndexOf('@') + 1);
+            // A domain that cannot be a DNS name has no mail server.
+            if (Uri.CheckHostName(dominio) != UriHostNameType.Dns)
+                return string.Empty;
             LookupClient dns = new LookupClient(new LookupClientOptions { Timeout = TimeSpan.FromSeconds(ConnectTimeout) });
             var mx = dns.Query(dominio, QueryType.MX).Answers.MxRecords().OrderBy(r => r.Preference).FirstOrDefault();
             return mx == null ? string.Empty : mx.Exchange.Value.TrimEnd('.');

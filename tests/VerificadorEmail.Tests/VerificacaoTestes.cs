@@ -164,6 +164,15 @@ namespace VerificadorEmail.Tests
             Assert.ThrowsAny<SocketException>(() => Util.checkEmailChilkat(ref smtp, "ok@dominio.test"));
         }
 
+        [Fact]
+        public void ChilkatSemServidorDeEmailFalha()
+        {
+            Chilkat.MailMan smtp = new Chilkat.MailMan();
+            object[] retorno = Util.checkEmailChilkat(ref smtp, "ana@dominio..test");
+            Assert.Equal(Status.FALHOU, retorno[0]);
+            Assert.Contains("Remote mail server not found", (string)retorno[1]);
+        }
+
         /// <summary>A one-request HTTP server answering corpo; gives its address and the request line.</summary>
         private static string ServidorWeb(string corpo, string[] pedido)
         {
