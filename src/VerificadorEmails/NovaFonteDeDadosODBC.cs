@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
-using System.Resources;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -12,9 +10,8 @@ namespace VerificadorEmails
     /// <summary>
     /// Pede o nome da fonte ODBC (DSN), a tabela e, se quiser, as colunas, e abre o Importar.
     /// </summary>
-    public class NovaFonteDeDadosODBC : Office2007Form
+    public class NovaFonteDeDadosODBC : Dialogo
     {
-        ResourceManager rm = new ResourceManager("VerificadorEmail.traducao.global", Assembly.GetExecutingAssembly());
         VerificadorControl control;
         TextBoxX txtFonte = new TextBoxX();
         TextBoxX txtTabela = new TextBoxX();
@@ -23,22 +20,14 @@ namespace VerificadorEmails
         public NovaFonteDeDadosODBC(VerificadorControl control)
         {
             this.control = control;
-            Text = rm.GetString("bancoDados");
-            ClientSize = new Size(400, 185);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
+            prepara(rm.GetString("bancoDados"), 400, 185, btnOk_Click);
 
-            ButtonX btnOk = new ButtonX { Text = rm.GetString("OK"), Location = new Point(212, 150), Size = new Size(85, 23) };
-            ButtonX btnCancelar = new ButtonX { Text = rm.GetString("Cancelar"), Location = new Point(303, 150), Size = new Size(85, 23), DialogResult = DialogResult.Cancel };
             txtFonte.Location = new Point(12, 32);
             txtFonte.Size = new Size(376, 20);
             txtTabela.Location = new Point(12, 76);
             txtTabela.Size = new Size(376, 20);
             txtColunas.Location = new Point(12, 120);
             txtColunas.Size = new Size(376, 20);
-            btnOk.Click += new EventHandler(btnOk_Click);
 
             Controls.Add(new LabelX { Text = rm.GetString("fonteDados"), Location = new Point(12, 10), Size = new Size(376, 20) });
             Controls.Add(txtFonte);
@@ -46,10 +35,6 @@ namespace VerificadorEmails
             Controls.Add(txtTabela);
             Controls.Add(new LabelX { Text = rm.GetString("colunas"), Location = new Point(12, 98), Size = new Size(376, 20) });
             Controls.Add(txtColunas);
-            Controls.Add(btnOk);
-            Controls.Add(btnCancelar);
-            AcceptButton = btnOk;
-            CancelButton = btnCancelar;
         }
 
         private void btnOk_Click(object sender, EventArgs e)
