@@ -34,9 +34,9 @@ namespace VerificadorEmail.Tests
             return Path.Combine(pasta, nome);
         }
 
-        private static T Controle<T>(Importar f, string nome)
+        private static string Dados(string arquivo)
         {
-            return Ambiente.Campo<T>(f, nome);
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dados", arquivo);
         }
 
         private static string Itens(ComboBoxEx combo)
@@ -45,24 +45,15 @@ namespace VerificadorEmail.Tests
         }
 
         /// <summary>
-        /// Acts on the next Importar once its Load is over: Tela meets it already while Load waits
-        /// in the loading dialog, and then the act waits for Shown.
+        /// Acts on the next Importar once its Load is over (Tela passes it by while the loading
+        /// dialog holds it disabled), after Tela's tick: a dialog opened within the tick would get
+        /// no further steps, as the timer does not tick again while its handler runs.
         /// </summary>
         private static void QuandoCarregado(Tela t, Action<Importar> acao)
         {
-            t.Quando<Importar>(f =>
-            {
-                if (f.w.Visible)
-                    f.Shown += delegate { acao(f); };
-                else
-                    Depois(f, () => acao(f));
-            });
+            t.Quando<Importar>(f => Depois(f, () => acao(f)));
         }
 
-        /// <summary>
-        /// Runs after Tela's tick: a dialog opened within the tick would get no further steps, as
-        /// the timer does not tick again while its handler runs.
-        /// </summary>
         private static void Depois(Form f, Action acao)
         {
             f.BeginInvoke(acao);
@@ -71,7 +62,7 @@ namespace VerificadorEmail.Tests
         /// <summary>Chooses the column (combo index, 0 being "(Select)") and presses OK.</summary>
         private static void Escolhe(Importar f, int coluna)
         {
-            Controle<ComboBoxEx>(f, "cboColunaComEmail").SelectedIndex = coluna;
+            Ambiente.Campo<ComboBoxEx>(f, "cboColunaComEmail").SelectedIndex = coluna;
             Ambiente.Chama(f, "btnOk_Click", null, EventArgs.Empty);
         }
 
@@ -116,16 +107,18 @@ namespace VerificadorEmail.Tests
                 {
                     QuandoCarregado(t, f =>
                     {
-                        Controle<ComboBoxEx>(f, "cboSeparadorCampo").SelectedIndex = separador;
-                        visto = Itens(Controle<ComboBoxEx>(f, "cboColunaComEmail")) + " " + Controle<DataGridView>(f, "dataGridView1").Rows.Count;
-                        Controle<CheckBoxX>(f, "chkExibirTodosRegistros").Checked = true;
-                        visto += " " + Controle<DataGridView>(f, "dataGridView1").Rows.Count;
+                        Ambiente.Campo<ComboBoxEx>(f, "cboSeparadorCampo").SelectedIndex = separador;
+                        visto = Itens(Ambiente.Campo<ComboBoxEx>(f, "cboColunaComEmail")) + " " + Ambiente.Campo<DataGridView>(f, "dataGridView1").Rows.Count;
+                        Ambiente.Campo<CheckBoxX>(f, "chkExibirTodosRegistros").Checked = true;
+                        visto += " " + Ambiente.Campo<DataGridView>(f, "dataGridView1").Rows.Count;
+                        Ambiente.Campo<CheckBoxX>(f, "chkExibirSo30").Checked = true;
+                        visto += " " + Ambiente.Campo<DataGridView>(f, "dataGridView1").Rows.Count;
                         Escolhe(f, 2);
                     });
                     controle.importarArquivo(csv);
                     Assert.Empty(t.Mensagens);
                 }
-                Assert.Equal("(Select)|nome|email 30 41", visto);
+                Assert.Equal("(Select)|nome|email 30 41 30", visto);
                 Assert.StartsWith("e10@example.com:0 e11@example.com:0 ", Banco(controle));
                 Assert.EndsWith(" e49@example.com:0 total 40 grade 40", Banco(controle));
             }
@@ -149,13 +142,13 @@ namespace VerificadorEmail.Tests
                 {
                     QuandoCarregado(t, f =>
                     {
-                        visto = Itens(Controle<ComboBoxEx>(f, "cboPlanilha")) + " " + Itens(Controle<ComboBoxEx>(f, "cboColunaComEmail"))
-                            + " " + Controle<DataGridView>(f, "dataGridView1").Rows.Count;
-                        Controle<ComboBoxEx>(f, "cboPlanilha").SelectedIndex = 1;
-                        visto += " " + Itens(Controle<ComboBoxEx>(f, "cboColunaComEmail")) + " " + Controle<DataGridView>(f, "dataGridView1").Rows.Count;
+                        visto = Itens(Ambiente.Campo<ComboBoxEx>(f, "cboPlanilha")) + " " + Itens(Ambiente.Campo<ComboBoxEx>(f, "cboColunaComEmail"))
+                            + " " + Ambiente.Campo<DataGridView>(f, "dataGridView1").Rows.Count;
+                        Ambiente.Campo<ComboBoxEx>(f, "cboPlanilha").SelectedIndex = 1;
+                        visto += " " + Itens(Ambiente.Campo<ComboBoxEx>(f, "cboColunaComEmail")) + " " + Ambiente.Campo<DataGridView>(f, "dataGridView1").Rows.Count;
                         Escolhe(f, 1);
                     });
-                    controle.importarArquivo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dados", arquivo));
+                    controle.importarArquivo(Dados(arquivo));
                     Assert.Empty(t.Mensagens);
                 }
                 Assert.Equal("Clientes|Outra (Select)|Nome|Email 2 (Select)|email 1", visto);
@@ -233,7 +226,7 @@ namespace VerificadorEmail.Tests
                 {
                     abre(controle, t, f =>
                     {
-                        ok = Controle<ButtonX>(f, "btnOk").Enabled;
+                        ok = Ambiente.Campo<ButtonX>(f, "btnOk").Enabled;
                         Ambiente.Chama(f, "btnCancelar_Click", null, EventArgs.Empty);
                     });
                     Assert.StartsWith("An error occurred: ", Assert.Single(t.Mensagens));
@@ -271,7 +264,7 @@ namespace VerificadorEmail.Tests
             FalhaAoCarregar((controle, t, acao) =>
             {
                 string xlsx = Temporario("lista.xlsx");
-                File.WriteAllText(xlsx, "nome;email\nana;ana@example.com\n");
+                File.WriteAllText(xlsx, "isto não é uma planilha");
                 QuandoCarregado(t, acao);
                 controle.importarArquivo(xlsx);
             });
@@ -292,7 +285,7 @@ namespace VerificadorEmail.Tests
                 using (Tela t = new Tela())
                 {
                     QuandoCarregado(t, f => Escolhe(f, 1));
-                    controle.importarArquivo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dados", "planilha.ods"));
+                    controle.importarArquivo(Dados("planilha.ods"));
                 }
                 Assert.Equal(" total 0 grade 0", Banco(controle));
             }
