@@ -775,6 +775,11 @@ namespace VerificadorEmail
 
         private void finalizaVerificacao(string motivo)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new delegando(finalizaVerificacao), new object[] { motivo });
+                return;
+            }
 
             // An empty filter makes the grid and page count cover all rows again instead of only
             // status 0.
@@ -2284,10 +2289,8 @@ namespace VerificadorEmail
 
         private void tsbAccess_Click(object sender, EventArgs e)
         {
-            setRodando(true);
             AddAccess access = new AddAccess(this);
             access.ShowDialog();
-            setRodando(false);
         }
 
         private void tsbExcel_Click(object sender, EventArgs e)

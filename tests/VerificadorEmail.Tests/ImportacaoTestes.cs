@@ -258,6 +258,32 @@ namespace VerificadorEmail.Tests
             });
         }
 
+        /// <summary>The menu's Access dialog is no run: the watchdog leaves the queued addresses alone.</summary>
+        [Fact]
+        public void AccessPeloMenuNaoComecaUmaVerificacao()
+        {
+            VerificadorControl controle = Ambiente.AbreControle();
+            try
+            {
+                controle.banco.addEmail("fila@dominio.test", "0", "", true);
+                bool? rodando = null;
+                using (Tela t = new Tela())
+                {
+                    t.Quando<AddAccess>(f =>
+                    {
+                        rodando = Ambiente.Campo<bool>(controle, "isRodando");
+                        f.Close();
+                    });
+                    Ambiente.Chama(controle, "tsbAccess_Click", null, EventArgs.Empty);
+                }
+                Assert.False(rodando);
+            }
+            finally
+            {
+                Ambiente.Fecha(controle);
+            }
+        }
+
         [Fact]
         public void PlanilhaQueNaoAbreDizOErroENaoGuardaNada()
         {

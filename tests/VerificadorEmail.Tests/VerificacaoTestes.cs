@@ -104,6 +104,30 @@ namespace VerificadorEmail.Tests
             }
         }
 
+        /// <summary>The worker that ends the run hands the reload of the bound page to the UI thread.</summary>
+        [Fact]
+        public void VerificarUmaListaDeMaisDeUmaPaginaRecarregaAGradeNaThreadDaTela()
+        {
+            VerificadorControl controle = Ambiente.AbreControle();
+            try
+            {
+                Semeia(controle, new int[501]);
+                Thread tela = Thread.CurrentThread;
+                bool foraDaTela = false;
+                Ambiente.Campo<System.Data.DataTable>(controle, "tablePage").TableCleared += delegate { foraDaTela |= Thread.CurrentThread != tela; };
+                using (Tela t = new Tela())
+                {
+                    Ambiente.Chama(controle, "tsbVarificar_Click", null, EventArgs.Empty);
+                    FimDaVerificacao(controle, "Check completed.", 500);
+                }
+                Assert.False(foraDaTela);
+            }
+            finally
+            {
+                Ambiente.Fecha(controle);
+            }
+        }
+
         /// <summary>A one-connection SMTP server: RCPT of ok@ gets 250, depois@ 451, any other 550.</summary>
         private static int ServidorSmtp(List<string> dialogo)
         {
