@@ -27,6 +27,8 @@ namespace VerificadorEmails
                                     ref SHFILEINFO psfi,
                                     uint cbSizeFileInfo,
                                     uint uFlags);
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
         private const uint SHGFI_ICON = 0x100;
         private const uint SHGFI_LARGEICON = 0x0;    // 'Large icon
         private const uint SHGFI_SMALLICON = 0x1;    // 'Small icon
@@ -37,7 +39,9 @@ namespace VerificadorEmails
 
         }
         /// <summary>
-        /// The icon comes from hIcon in the filled structure, not from the call's return value.
+        /// The icon comes from hIcon in the filled structure, not from the call's return value;
+        /// a zero return value means there is none, and null is returned. The returned icon is a
+        /// copy, so the shell's handle is destroyed.
         /// </summary>
         public Icon Extract(string File, IconSize Size)
         {
@@ -52,7 +56,11 @@ namespace VerificadorEmails
             {
                 hImg = SHGetFileInfo(File, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), SHGFI_ICON | SHGFI_SMALLICON);
             }
-            return Icon.FromHandle(shinfo.hIcon);
+            if (hImg == IntPtr.Zero)
+                return null;
+            Icon icone = (Icon)Icon.FromHandle(shinfo.hIcon).Clone();
+            DestroyIcon(shinfo.hIcon);
+            return icone;
         }
         /// <summary>
         /// Without a size argument the small icon is returned.
