@@ -236,6 +236,8 @@ namespace VerificadorEmail
         /// <param name="caminho"></param>
         private void importarTexto(object caminho)
         {
+            StreamReader sr = null;
+            BancoDados banco = null;
             try
             {
                 // Runs on the thread started by getEmailsTextFile. The UI thread is blocked in
@@ -247,7 +249,7 @@ namespace VerificadorEmail
 
                 // First pass only counts lines so the progress bar has a maximum. The second pass
                 // reads the file again from the start.
-                StreamReader sr = new StreamReader(pathArquivo);
+                sr = new StreamReader(pathArquivo);
                 while ((sr.ReadLine()) != null)
                 {
                     qtdLinhas++;
@@ -256,8 +258,8 @@ namespace VerificadorEmail
                 working.setProgressBarVisible(true);
                 working.setProgressBarMaximo(qtdLinhas);
                 working.setProgressBarValor(0);
-                // A separate connection for this thread, released at the end of the try block.
-                BancoDados banco = BancoDados.createBanco();
+                // A separate connection for this thread, released in the finally block.
+                banco = BancoDados.createBanco();
 
                 qtdLinhas = 0;
                 Int32 qtdAdicionados = 0;
@@ -283,9 +285,6 @@ namespace VerificadorEmail
                 WorkingForm.isPopUpWornkigCanceled = false;
                 // The stored total grows by the number actually added, not by the number of lines.
                 banco.incrementTotal(Convert.ToString(qtdAdicionados));
-                sr.Close();
-
-                BancoDados.destroyBanco(banco);
             }
             catch (Exception err)
             {
@@ -295,6 +294,10 @@ namespace VerificadorEmail
             }
             finally
             {
+                if (sr != null)
+                    sr.Close();
+                if (banco != null)
+                    BancoDados.destroyBanco(banco);
                 working.fechar();
                 SetSelectedTabIndex(0);
             }
@@ -496,7 +499,7 @@ namespace VerificadorEmail
         {
             // Entry point of each queued work item. qtdThreadsRodando is compared by the watchdog
             // with the configured qtdThreads to detect workers that have ended.
-            qtdThreadsRodando++;
+            Interlocked.Increment(ref qtdThreadsRodando);
             // Pool threads do not take on the control's culture, so resource strings would
             // otherwise come out in another language.
             Thread.CurrentThread.CurrentUICulture = ci;
@@ -510,12 +513,13 @@ namespace VerificadorEmail
             {
                 finalizaVerificacao(rm.GetString("verificacaoCompleta"));
             }
-            qtdThreadsRodando--;
+            Interlocked.Decrement(ref qtdThreadsRodando);
         }
 
         object lockerVerificando = new object();
         object lockerFinish = new object();
         object lockerlimiteDemo = new object();
+        private delegate object[] getProximaDataRowCallback(Status status, bool readOnly);
         /// <summary>
         /// Busca na grid a próxima linha com o status informado.
         /// </summary>
@@ -524,6 +528,10 @@ namespace VerificadorEmail
         /// <returns>Retorna o índice na primeira posição e a linha (DataGridViewRow) na segunda posição.</returns>
         private object[] getProximaDataRow(Status status, bool readOnly = false)
         {
+            // A worker's call runs on the grid's thread, which alone reads and writes its rows.
+            if (dataGrid.InvokeRequired)
+                return (object[])dataGrid.Invoke(new getProximaDataRowCallback(getProximaDataRow), new object[] { status, readOnly });
+
             // Workers find their next address here by scanning the rows of the page now shown, not
             // the database. The lock covers both the find and the claim. A claimed row is switched
             // to VERIFICANDO (5) before the lock is released, so it no longer matches NA_FILA (0)
@@ -628,7 +636,7 @@ namespace VerificadorEmail
                     // is skipped on this path, so the count must be lowered here.
                     if (arrlinha == null)
                     {
-                        qtdThreadsRodando--;
+                        Interlocked.Decrement(ref qtdThreadsRodando);
                         BancoDados.destroyBanco(banco);
                         Thread.CurrentThread.Abort();
                     }
@@ -641,7 +649,7 @@ namespace VerificadorEmail
                         // Reset for every row. When it is true, the network check is skipped and
                         // the rule result is stored instead.
                         da300 = false;
-                        email = Convert.ToString(linha.Cells[1].Value);
+                        dataGrid.Invoke(new MethodInvoker(delegate { email = Convert.ToString(linha.Cells[1].Value); }));
 
                         //protegendo para não checar
                         if (altasChancesFalsoNegativo(email))
@@ -676,25 +684,29 @@ namespace VerificadorEmail
                                 msg = Convert.ToString(retornoWS[1]);
                                 //Gerando egeneralização, pode não ser responsável
                                 string dominio = email.Remove(0, email.IndexOf("@"));
-                                if (msg.Contains("Remote mail server not found") || estado == Status.AVISO_FALSO_NEGATIVO)
+                                // Workers share the queue, so each change to it is made under its lock.
+                                lock (filaGeneralizacoes)
                                 {
-                                    try
+                                    if (msg.Contains("Remote mail server not found") || estado == Status.AVISO_FALSO_NEGATIVO)
                                     {
-                                        // Add throws ArgumentException when the key already
-                                        // exists. The catch then overwrites the entry, so the
-                                        // newest status for the domain is kept.
-                                        filaGeneralizacoes.Add(dominio, StatusToInt(estado));
+                                        try
+                                        {
+                                            // Add throws ArgumentException when the key already
+                                            // exists. The catch then overwrites the entry, so the
+                                            // newest status for the domain is kept.
+                                            filaGeneralizacoes.Add(dominio, StatusToInt(estado));
+                                        }
+                                        catch (ArgumentException)
+                                        {
+                                            filaGeneralizacoes[dominio] = StatusToInt(estado);
+                                        }
                                     }
-                                    catch (ArgumentException)
+                                    else
                                     {
-                                        filaGeneralizacoes[dominio] = StatusToInt(estado);
+                                        // Any other result for the domain removes it from the queue,
+                                        // so a later good answer cancels an earlier generalisation.
+                                        filaGeneralizacoes.Remove(dominio);
                                     }
-                                }
-                                else
-                                {
-                                    // Any other result for the domain removes it from the queue,
-                                    // so a later good answer cancels an earlier generalisation.
-                                    filaGeneralizacoes.Remove(dominio);
                                 }
                             }
                             else
@@ -730,12 +742,15 @@ namespace VerificadorEmail
                     // Single quotes are doubled so the address stays inside the SQL string
                     // literal.
                     banco.executa("UPDATE email SET status = " + estadoInt + " WHERE email = '" + email.Replace("'", "''") + "'");
-                    if (Convert.ToString(linha.Cells[3].Value) != msg ||
-                        Convert.ToInt16(linha.Cells[2].Value) != estadoInt)
+                    dataGrid.Invoke(new MethodInvoker(delegate
                     {
-                        linha.Cells[3].Value = msgStatus;
-                        linha.Cells[2].Value = estadoInt;
-                    }
+                        if (Convert.ToString(linha.Cells[3].Value) != msg ||
+                            Convert.ToInt16(linha.Cells[2].Value) != estadoInt)
+                        {
+                            linha.Cells[3].Value = msgStatus;
+                            linha.Cells[2].Value = estadoInt;
+                        }
+                    }));
                     arrlinha = null;
 
                     // With IgnorarEContinuar off, the first failure stops this worker. With it on,
@@ -756,7 +771,7 @@ namespace VerificadorEmail
                         // Same exit as the empty-page case: lower the count and release the
                         // connection before aborting, because the code after verifica in
                         // ThreadPoolCallback will not run.
-                        qtdThreadsRodando--;
+                        Interlocked.Decrement(ref qtdThreadsRodando);
                         BancoDados.destroyBanco(banco);
                         Thread.CurrentThread.Abort();
                         return;
@@ -858,11 +873,15 @@ namespace VerificadorEmail
                 // waiting gives 900 verified.
                 qtdVerificados = qtdTotal - qtdAguardando;
 
-                percentBons = ((double)qtdBons / (double)qtdTotal);
-                percentMaus = ((double)qtdMaus / (double)qtdTotal);
-                // Holds qtdVerificados / qtdTotal, shown next to the verified count: 900 / 1200 =
-                // 0.75, printed as "75%".
-                percentAguardando = ((double)qtdVerificados / (double)qtdTotal);
+                // An empty list keeps the percentages at 0.
+                if (qtdTotal > 0)
+                {
+                    percentBons = ((double)qtdBons / (double)qtdTotal);
+                    percentMaus = ((double)qtdMaus / (double)qtdTotal);
+                    // Holds qtdVerificados / qtdTotal, shown next to the verified count: 900 / 1200 =
+                    // 0.75, printed as "75%".
+                    percentAguardando = ((double)qtdVerificados / (double)qtdTotal);
+                }
             }
             catch (Exception err)
             {
@@ -892,7 +911,7 @@ namespace VerificadorEmail
 
             // Fraction of rows done, added as a sample to eta on every call (every 3000 ms while
             // running).
-            float percentTerminado = (float)(qtdTotal - qtdNaFila) / (float)qtdTotal;
+            float percentTerminado = qtdTotal > 0 ? (float)(qtdTotal - qtdNaFila) / (float)qtdTotal : 0;
             eta.Add(percentTerminado);
 
             if (isRodando)
@@ -961,6 +980,8 @@ namespace VerificadorEmail
 
         private void exporta(Object obj)
         {
+            SqlCeDataReader dr = null;
+            TextWriter tw = null;
             try
             {
                 // Runs on the thread started by exportarLista. The working dialog is closed in
@@ -978,10 +999,10 @@ namespace VerificadorEmail
                 }
                 cmdSQL += "email FROM email" + getSqlWhereStatmenteByTipo(parametro.tp);
 
-                SqlCeDataReader dr = banco.getRead(cmdSQL);
+                dr = banco.getRead(cmdSQL);
                 // The file is overwritten, not appended to. The whole list is built in memory and
                 // written once, one address per "\r\n" line.
-                TextWriter tw = new StreamWriter(parametro.path, false);
+                tw = new StreamWriter(parametro.path, false);
 
                 string str = string.Empty;
                 string strHeader = string.Empty;
@@ -1002,15 +1023,25 @@ namespace VerificadorEmail
             }
             catch (Exception erro)
             {
+                isErroExportacao = true;
                 CaixaMessangem.Show(erro.Message, rm.GetString("ocorreuumErro"),
                                         DevComponents.DotNetBar.eTaskDialogIcon.Error,
                                         DevComponents.DotNetBar.eTaskDialogButton.OK);
             }
             finally
             {
+                if (dr != null)
+                    dr.Close();
+                if (tw != null)
+                    tw.Close();
                 working.fechar();
             }
         }
+
+        /// <summary>
+        /// Set by exporta when the export failed, so exportarLista reports no success.
+        /// </summary>
+        private volatile bool isErroExportacao = false;
 
         private void exportarLista(TipoVerificacao tp, string path)
         {
@@ -1020,10 +1051,17 @@ namespace VerificadorEmail
             ExportarParametro parametros = new ExportarParametro(tp, path);
             ParameterizedThreadStart x = new ParameterizedThreadStart(exporta);
             Thread thread = new Thread(x) { CurrentUICulture = ci };
+            isErroExportacao = false;
             thread.Start(parametros);
             lblMsg.Text = txt;
             working.ShowDialog();
             this.Cursor = Cursors.Default;
+            // A failed export has shown its error already.
+            if (isErroExportacao)
+            {
+                lblMsg.Text = rm.GetString("ocorreuumErro");
+                return;
+            }
 
             string msg = string.Empty;
             Properties.Settings settings = new Properties.Settings();
@@ -1371,8 +1409,20 @@ namespace VerificadorEmail
                     {
                         // Renaming an address sets it back to queued with an empty message, so it
                         // is checked again on the next run.
-                        banco.executa(string.Format("UPDATE email SET email = '{0}', status = 0, statusMessage = '' WHERE email = '{1}'"
-                            , newStr.Replace("'", "''"), oldEmailEdit.Replace("'", "''")));
+                        try
+                        {
+                            banco.executa(string.Format("UPDATE email SET email = '{0}', status = 0, statusMessage = '' WHERE email = '{1}'"
+                                , newStr.Replace("'", "''"), oldEmailEdit.Replace("'", "''")));
+                        }
+                        catch (Exception er)
+                        {
+                            // An address already in the list is refused and the cell goes back to
+                            // its old value.
+                            dataGrid.Rows[e.RowIndex].Cells[1].Value = oldEmailEdit;
+                            CaixaMessangem.Show(er.Message, rm.GetString("erro"),
+                                DevComponents.DotNetBar.eTaskDialogIcon.Error, DevComponents.DotNetBar.eTaskDialogButton.OK);
+                            return;
+                        }
                         dataGrid.Rows[e.RowIndex].Cells[2].Value = 0;
                         dataGrid.Rows[e.RowIndex].Cells[3].Value = string.Empty;
 
@@ -1698,10 +1748,11 @@ namespace VerificadorEmail
         private void pagerNavega()
         {
             short valorDigitado;
-            // Int16.TryParse accepts pages up to 32767 only. Larger input is ignored.
+            // Int16.TryParse accepts pages up to 32767 only. Larger input is ignored, and page 0
+            // is the first page.
             if (Int16.TryParse(txtPagina.Text, out valorDigitado))
             {
-                CurrentPage = valorDigitado;
+                CurrentPage = Math.Max(1, (int)valorDigitado);
             }
         }
 
@@ -1818,9 +1869,12 @@ namespace VerificadorEmail
             Int32 index = 0;
             // Works on a copy and empties the shared queue, so results that workers add during the
             // apply are kept for the next round.
-            var itmens = new Dictionary<string, int>(filaGeneralizacoes);
-
-            filaGeneralizacoes.Clear();
+            Dictionary<string, int> itmens;
+            lock (filaGeneralizacoes)
+            {
+                itmens = new Dictionary<string, int>(filaGeneralizacoes);
+                filaGeneralizacoes.Clear();
+            }
             foreach (KeyValuePair<string, int> item in itmens)
             {
                 if (WorkingForm.isPopUpWornkigCanceled)
@@ -1916,9 +1970,10 @@ namespace VerificadorEmail
                             }
                             else
                             {
-                                // Loads the next page of the status = 0 filter, then starts a
-                                // fresh set of workers to scan it.
-                                goNext();
+                                // Checked rows have left the status = 0 filter, so its first
+                                // page now holds the next queued rows. It is loaded again, then a
+                                // fresh set of workers scans it.
+                                goFirst();
                                 start(TipoVerificacao.INEDITOS);
                             }
                         }

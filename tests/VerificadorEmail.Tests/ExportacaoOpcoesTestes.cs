@@ -101,6 +101,27 @@ namespace VerificadorEmail.Tests
         }
 
         [Fact]
+        public void ExportacaoQueNaoGravaSoMostraOErro()
+        {
+            VerificadorControl controle = Ambiente.AbreControle();
+            try
+            {
+                Semeia(controle, new[] { new KeyValuePair<string, int>("s1@exemplo.com", 1) });
+                using (Tela t = new Tela())
+                {
+                    Ambiente.Chama(controle, "exportarLista", TipoVerificacao.TODOS, Path.Combine(Util.GetUserDataPath(), "sem-pasta", "todos.txt"));
+                    Assert.Single(t.Mensagens);
+                    Assert.StartsWith("An error occurred: Could not find", t.Mensagens[0]);
+                }
+                Assert.Equal("An error occurred", Ambiente.Campo<LabelItem>(controle, "lblMsg").Text);
+            }
+            finally
+            {
+                Ambiente.Fecha(controle);
+            }
+        }
+
+        [Fact]
         public void OpcoesGravamRegrasEAjustesQueOProximoInicioLe()
         {
             VerificadorControl controle = Ambiente.AbreControle();

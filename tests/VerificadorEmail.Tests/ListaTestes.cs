@@ -106,7 +106,8 @@ namespace VerificadorEmail.Tests
         [Theory]
         [InlineData("novo@exemplo.com", "novo@exemplo.com:0: outro@exemplo.com:2:msg", "novo@exemplo.com:0 outro@exemplo.com:2")]
         [InlineData("novo@", "outro@exemplo.com:2:msg velho@exemplo.com:1:msg", "velho@exemplo.com:1 outro@exemplo.com:2")]
-        public void EditarComF2TrocaOEmailEOPõeNaFilaOuRecusaOInválido(string digitado, string banco, string grade)
+        [InlineData("outro@exemplo.com", "outro@exemplo.com:2:msg velho@exemplo.com:1:msg", "velho@exemplo.com:1 outro@exemplo.com:2")]
+        public void EditarComF2TrocaOEmailEOPõeNaFilaOuRecusaOInválidoOuOJáGuardado(string digitado, string banco, string grade)
         {
             VerificadorControl controle = Ambiente.AbreControle();
             try
@@ -119,7 +120,8 @@ namespace VerificadorEmail.Tests
                 Ambiente.Chama(controle, "dataGridViewX1_KeyDown", grid, new KeyEventArgs(Keys.F2));
                 Assert.True(grid.IsCurrentCellInEditMode);
                 grid.EditingControl.Text = digitado;
-                grid.EndEdit();
+                using (Tela t = new Tela())
+                    grid.EndEdit();
                 Assert.Equal(banco, Banco(controle));
                 Assert.Equal(grade, Grade(controle));
             }

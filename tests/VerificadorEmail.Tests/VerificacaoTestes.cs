@@ -128,6 +128,63 @@ namespace VerificadorEmail.Tests
             }
         }
 
+        /// <summary>
+        /// Workers that stopped leave checked rows behind (here 50 of 1001, as the watchdog finds them): the next
+        /// rows the run loads are the first ones still queued, not those a page further on.
+        /// </summary>
+        [Fact]
+        public void ParadaDosWorkersRecarregaOsPrimeirosEnderecosAindaNaFila()
+        {
+            VerificadorControl controle = Ambiente.AbreControle();
+            try
+            {
+                Semeia(controle, new int[1001]);
+                VerificadorEmail.Properties.Settings.Default.qtdThreads = 0;
+                VerificadorEmail.Properties.Settings.Default.Save();
+                Ambiente.Chama(controle, "iniciarVerificacao", TipoVerificacao.INEDITOS);
+                controle.banco.executa("UPDATE email SET status = 3 WHERE rowid <= 50");
+                VerificadorEmail.Properties.Settings.Default.qtdThreads = 1;
+                VerificadorEmail.Properties.Settings.Default.Save();
+                using (Tela t = new Tela())
+                {
+                    Ambiente.Chama(controle, "timerWatchDog_Tick", null, EventArgs.Empty);
+                    DataGridView grid = Ambiente.Campo<DataGridView>(controle, "dataGrid");
+                    Assert.Equal("s0n50@dominio.test 500", grid.Rows[0].Cells[1].Value + " " + grid.Rows.Count);
+                    FimDaVerificacao(controle, "Check completed.", 500);
+                }
+            }
+            finally
+            {
+                Ambiente.Fecha(controle);
+            }
+        }
+
+        /// <summary>A worker's claim of the next queued row is written to the grid on the UI thread.</summary>
+        [Fact]
+        public void LinhaPedidaPorUmWorkerEEscritaNaGradeNaThreadDaTela()
+        {
+            VerificadorControl controle = Ambiente.AbreControle();
+            try
+            {
+                Semeia(controle, 1, 0);
+                DataGridView grid = Ambiente.Campo<DataGridView>(controle, "dataGrid");
+                Thread tela = Thread.CurrentThread;
+                bool foraDaTela = false;
+                grid.CellValueChanged += delegate { foraDaTela |= Thread.CurrentThread != tela; };
+                object[] linha = null;
+                Thread worker = new Thread(() => linha = (object[])Ambiente.Chama(controle, "getProximaDataRow", Status.NA_FILA, false));
+                worker.Start();
+                Assert.True(Tela.Espera(() => !worker.IsAlive));
+                Assert.Equal(1, linha[0]);
+                Assert.Equal("5 Checking...", grid.Rows[1].Cells[2].Value + " " + grid.Rows[1].Cells[3].Value);
+                Assert.False(foraDaTela);
+            }
+            finally
+            {
+                Ambiente.Fecha(controle);
+            }
+        }
+
         /// <summary>A one-connection SMTP server: RCPT of ok@ gets 250, depois@ 451, any other 550.</summary>
         private static int ServidorSmtp(List<string> dialogo)
         {
