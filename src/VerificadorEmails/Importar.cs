@@ -18,8 +18,8 @@ namespace VerificadorEmails
     {
         private TableLayoutPanel tableLayoutPanel1;
         private TableLayoutPanel tableLayoutPanel2;
-        private System.Data.DataTable table;
-        public WorkingForm w = new WorkingForm();
+        private System.Data.DataTable table = new System.Data.DataTable();
+        public WorkingForm working = new WorkingForm();
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.PictureBox pictureBox1;
@@ -43,7 +43,7 @@ namespace VerificadorEmails
         private ComboItem comboItem3;
         private LabelX lblSeparadorCAmpo;
         private PanelEx panelEx1;
-        private System.Collections.Generic.List<string> colunas;
+        private System.Collections.Generic.List<string> colunas = new System.Collections.Generic.List<string>();
         private tipoArquivoImportar tp;
         private VerificadorEmail.VerificadorControl eForm;
         private ResourceManager rm = new ResourceManager("VerificadorEmail.traducao.global", Assembly.GetExecutingAssembly());
@@ -211,7 +211,7 @@ namespace VerificadorEmails
             ((ISupportInitialize) this.pictureBox1).BeginInit();
             this.panelSeparadorCAmpo.SuspendLayout();
             this.panelEx1.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
             this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 1);
@@ -222,20 +222,20 @@ namespace VerificadorEmails
             this.tableLayoutPanel1.RowCount = 2;
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 114f));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
-            this.tableLayoutPanel1.Size = new Size(0x2f2, 0x26b);
+            this.tableLayoutPanel1.Size = new Size(754, 619);
             this.tableLayoutPanel1.TabIndex = 3;
             this.tableLayoutPanel2.ColumnCount = 1;
             this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
             this.tableLayoutPanel2.Controls.Add(this.dataGridView1, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.panel2, 0, 1);
             this.tableLayoutPanel2.Dock = DockStyle.Fill;
-            this.tableLayoutPanel2.Location = new Point(3, 0x75);
+            this.tableLayoutPanel2.Location = new Point(3, 117);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.tableLayoutPanel2.RowCount = 2;
             this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Absolute, 50f));
             this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
-            this.tableLayoutPanel2.Size = new Size(0x2ec, 499);
+            this.tableLayoutPanel2.Size = new Size(748, 499);
             this.tableLayoutPanel2.TabIndex = 3;
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
@@ -251,7 +251,7 @@ namespace VerificadorEmails
             style.WrapMode = DataGridViewTriState.False;
             this.dataGridView1.DefaultCellStyle = style;
             this.dataGridView1.Dock = DockStyle.Fill;
-            this.dataGridView1.GridColor = Color.FromArgb(0xd0, 0xd7, 0xe5);
+            this.dataGridView1.GridColor = Color.FromArgb(208, 215, 229);
             this.dataGridView1.Location = new Point(3, 3);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.ReadOnly = true;
@@ -269,14 +269,14 @@ namespace VerificadorEmails
             this.panel2.Dock = DockStyle.Bottom;
             this.panel2.Location = new Point(3, 453);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(742, 0x2b);
+            this.panel2.Size = new Size(742, 43);
             this.panel2.TabIndex = 4;
             this.chkExibirTodosRegistros.BackgroundStyle.Class = "";
             this.chkExibirTodosRegistros.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.chkExibirTodosRegistros.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
             this.chkExibirTodosRegistros.Location = new Point(6, 20);
             this.chkExibirTodosRegistros.Name = "chkExibirTodosRegistros";
-            this.chkExibirTodosRegistros.Size = new Size(0x1c8, 0x17);
+            this.chkExibirTodosRegistros.Size = new Size(456, 23);
             this.chkExibirTodosRegistros.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.chkExibirTodosRegistros.TabIndex = 6;
             this.chkExibirTodosRegistros.Text = "[traduzir]Exibir todos os registros";
@@ -289,7 +289,7 @@ namespace VerificadorEmails
             this.chkExibirSo30.CheckValue = "Y";
             this.chkExibirSo30.Location = new Point(7, 0);
             this.chkExibirSo30.Name = "chkExibirSo30";
-            this.chkExibirSo30.Size = new Size(0x1c7, 0x17);
+            this.chkExibirSo30.Size = new Size(455, 23);
             this.chkExibirSo30.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.chkExibirSo30.TabIndex = 6;
             this.chkExibirSo30.Text = "[traduzir]Exibir Somente 30 registros";
@@ -299,7 +299,7 @@ namespace VerificadorEmails
             this.btnCancelar.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btnCancelar.Location = new Point(661, 9);
             this.btnCancelar.Name = "btnCancelar";
-            this.btnCancelar.Size = new Size(0x4b, 0x17);
+            this.btnCancelar.Size = new Size(75, 23);
             this.btnCancelar.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btnCancelar.TabIndex = 5;
             this.btnCancelar.Text = "[traduzir]Cancelar";
@@ -308,9 +308,9 @@ namespace VerificadorEmails
             this.btnOk.Anchor = AnchorStyles.Right;
             this.btnOk.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btnOk.Enabled = false;
-            this.btnOk.Location = new Point(0x244, 9);
+            this.btnOk.Location = new Point(580, 9);
             this.btnOk.Name = "btnOk";
-            this.btnOk.Size = new Size(0x4b, 0x17);
+            this.btnOk.Size = new Size(75, 23);
             this.btnOk.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btnOk.TabIndex = 4;
             this.btnOk.Text = "[traduzir]OK";
@@ -324,14 +324,14 @@ namespace VerificadorEmails
             this.panel6.Dock = DockStyle.Fill;
             this.panel6.Location = new Point(3, 3);
             this.panel6.Name = "panel6";
-            this.panel6.Size = new Size(0x2ec, 0x6c);
+            this.panel6.Size = new Size(748, 108);
             this.panel6.TabIndex = 4;
             this.panelExcel.Anchor = AnchorStyles.Right;
             this.panelExcel.Controls.Add(this.cboPlanilha);
             this.panelExcel.Controls.Add(this.lblSelecionePlanilha);
-            this.panelExcel.Location = new Point(0x1a5, 0x4b);
+            this.panelExcel.Location = new Point(421, 75);
             this.panelExcel.Name = "panelExcel";
-            this.panelExcel.Size = new Size(0x13b, 0x24);
+            this.panelExcel.Size = new Size(315, 36);
             this.panelExcel.TabIndex = 8;
             this.panelExcel.Visible = false;
             this.cboPlanilha.DisplayMember = "Text";
@@ -340,15 +340,15 @@ namespace VerificadorEmails
             this.cboPlanilha.ItemHeight = 14;
             this.cboPlanilha.Location = new Point(180, 10);
             this.cboPlanilha.Name = "cboPlanilha";
-            this.cboPlanilha.Size = new Size(0x7b, 20);
+            this.cboPlanilha.Size = new Size(123, 20);
             this.cboPlanilha.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cboPlanilha.TabIndex = 7;
             this.cboPlanilha.SelectedIndexChanged += new EventHandler(this.cboPlanilha_SelectedIndexChanged);
             this.lblSelecionePlanilha.BackgroundStyle.Class = "";
             this.lblSelecionePlanilha.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.lblSelecionePlanilha.Location = new Point(0x2b, 9);
+            this.lblSelecionePlanilha.Location = new Point(43, 9);
             this.lblSelecionePlanilha.Name = "lblSelecionePlanilha";
-            this.lblSelecionePlanilha.Size = new Size(0x83, 0x17);
+            this.lblSelecionePlanilha.Size = new Size(131, 23);
             this.lblSelecionePlanilha.TabIndex = 6;
             this.lblSelecionePlanilha.Text = "[traduzir]Planilha:";
             this.lblSelecionePlanilha.TextAlignment = StringAlignment.Far;
@@ -356,9 +356,9 @@ namespace VerificadorEmails
             this.cboColunaComEmail.DrawMode = DrawMode.OwnerDrawFixed;
             this.cboColunaComEmail.FormattingEnabled = true;
             this.cboColunaComEmail.ItemHeight = 14;
-            this.cboColunaComEmail.Location = new Point(0x92, 0x55);
+            this.cboColunaComEmail.Location = new Point(146, 85);
             this.cboColunaComEmail.Name = "cboColunaComEmail";
-            this.cboColunaComEmail.Size = new Size(0xa2, 20);
+            this.cboColunaComEmail.Size = new Size(162, 20);
             this.cboColunaComEmail.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cboColunaComEmail.TabIndex = 7;
             this.cboColunaComEmail.SelectedIndexChanged += new EventHandler(this.cboColunaComEmail_SelectedIndexChanged);
@@ -366,47 +366,47 @@ namespace VerificadorEmails
             this.panel3.Controls.Add(this.label2);
             this.panel3.Controls.Add(this.pictureBox1);
             this.panel3.Controls.Add(this.lblDescricao);
-            this.panel3.Location = new Point(0xa1, 9);
+            this.panel3.Location = new Point(161, 9);
             this.panel3.Name = "panel3";
-            this.panel3.Size = new Size(0x19a, 0x3b);
+            this.panel3.Size = new Size(410, 59);
             this.panel3.TabIndex = 0;
             this.label2.BackgroundStyle.Class = "";
             this.label2.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.label2.Font = new Font("Microsoft Sans Serif", 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label2.Location = new Point(0x47, 12);
+            this.label2.Location = new Point(71, 12);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x145, 0x17);
+            this.label2.Size = new Size(325, 23);
             this.label2.TabIndex = 1;
             this.label2.Text = "labelX1";
             this.pictureBox1.Anchor = AnchorStyles.None;
             this.pictureBox1.Image = VerificadorEmail.Properties.Resources.import48;
             this.pictureBox1.Location = new Point(0, 3);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new Size(0x37, 0x35);
+            this.pictureBox1.Size = new Size(55, 53);
             this.pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox1.TabIndex = 0;
             this.pictureBox1.TabStop = false;
             this.lblDescricao.BackgroundStyle.Class = "";
             this.lblDescricao.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.lblDescricao.Location = new Point(0x47, 0x21);
+            this.lblDescricao.Location = new Point(71, 33);
             this.lblDescricao.Name = "lblDescricao";
-            this.lblDescricao.Size = new Size(0x150, 0x17);
+            this.lblDescricao.Size = new Size(336, 23);
             this.lblDescricao.TabIndex = 6;
             this.lblDescricao.Text = "[traduzir]Selecione a coluna que contém os emails";
             this.label1.BackgroundStyle.Class = "";
             this.label1.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.label1.Location = new Point(9, 82);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x83, 0x17);
+            this.label1.Size = new Size(131, 23);
             this.label1.TabIndex = 6;
             this.label1.Text = "[traduzir]Coluna com e-mail:";
             this.label1.TextAlignment = StringAlignment.Far;
             this.panelSeparadorCAmpo.Anchor = AnchorStyles.Right;
             this.panelSeparadorCAmpo.Controls.Add(this.cboSeparadorCampo);
             this.panelSeparadorCAmpo.Controls.Add(this.lblSeparadorCAmpo);
-            this.panelSeparadorCAmpo.Location = new Point(0x1c4, 0x47);
+            this.panelSeparadorCAmpo.Location = new Point(452, 71);
             this.panelSeparadorCAmpo.Name = "panelSeparadorCAmpo";
-            this.panelSeparadorCAmpo.Size = new Size(0x11f, 0x24);
+            this.panelSeparadorCAmpo.Size = new Size(287, 36);
             this.panelSeparadorCAmpo.TabIndex = 9;
             this.panelSeparadorCAmpo.Visible = false;
             this.cboSeparadorCampo.DisplayMember = "Text";
@@ -414,9 +414,9 @@ namespace VerificadorEmails
             this.cboSeparadorCampo.FormattingEnabled = true;
             this.cboSeparadorCampo.ItemHeight = 14;
             this.cboSeparadorCampo.Items.AddRange(new object[] { this.comboItem1, this.comboItem2, this.comboItem3 });
-            this.cboSeparadorCampo.Location = new Point(0x9e, 14);
+            this.cboSeparadorCampo.Location = new Point(158, 14);
             this.cboSeparadorCampo.Name = "cboSeparadorCampo";
-            this.cboSeparadorCampo.Size = new Size(0x7b, 20);
+            this.cboSeparadorCampo.Size = new Size(123, 20);
             this.cboSeparadorCampo.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cboSeparadorCampo.TabIndex = 7;
             this.cboSeparadorCampo.SelectedIndexChanged += new EventHandler(this.cboSeparadorCampo_SelectedIndexChanged);
@@ -427,7 +427,7 @@ namespace VerificadorEmails
             this.lblSeparadorCAmpo.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.lblSeparadorCAmpo.Location = new Point(0, 11);
             this.lblSeparadorCAmpo.Name = "lblSeparadorCAmpo";
-            this.lblSeparadorCAmpo.Size = new Size(152, 0x17);
+            this.lblSeparadorCAmpo.Size = new Size(152, 23);
             this.lblSeparadorCAmpo.TabIndex = 6;
             this.lblSeparadorCAmpo.Text = "[traduzir]Separador de campo:";
             this.lblSeparadorCAmpo.TextAlignment = StringAlignment.Far;
@@ -437,7 +437,7 @@ namespace VerificadorEmails
             this.panelEx1.Dock = DockStyle.Fill;
             this.panelEx1.Location = new Point(0, 0);
             this.panelEx1.Name = "panelEx1";
-            this.panelEx1.Size = new Size(0x2f2, 0x26b);
+            this.panelEx1.Size = new Size(754, 619);
             this.panelEx1.Style.Alignment = StringAlignment.Center;
             this.panelEx1.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
             this.panelEx1.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
@@ -446,13 +446,13 @@ namespace VerificadorEmails
             this.panelEx1.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
             this.panelEx1.Style.GradientAngle = 90;
             this.panelEx1.TabIndex = 4;
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x2f2, 0x26b);
-            base.Controls.Add(this.panelEx1);
-            base.Icon = (Icon) resources.GetObject("$this.Icon");
-            base.Name = "Importar";
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(754, 619);
+            this.Controls.Add(this.panelEx1);
+            this.Icon = (Icon) resources.GetObject("$this.Icon");
+            this.Name = "Importar";
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Importar";
             this.Load += new EventHandler(this.Importar_Load);
             this.tableLayoutPanel1.ResumeLayout(false);
@@ -465,7 +465,7 @@ namespace VerificadorEmails
             ((ISupportInitialize) this.pictureBox1).EndInit();
             this.panelSeparadorCAmpo.ResumeLayout(false);
             this.panelEx1.ResumeLayout(false);
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         private void traduzir()
@@ -486,8 +486,6 @@ namespace VerificadorEmails
 
         public Importar(tipoArquivoImportar tipo, VerificadorEmail.VerificadorControl ef, string path)
         {
-            this.table = new System.Data.DataTable();
-            this.colunas = new System.Collections.Generic.List<string>();
             this.InitializeComponent();
             this.tp = tipo;
             this.eForm = ef;
@@ -497,8 +495,6 @@ namespace VerificadorEmails
 
         public Importar(tipoArquivoImportar tipo, VerificadorEmail.VerificadorControl ef, DSN _dsn)
         {
-            this.table = new System.Data.DataTable();
-            this.colunas = new System.Collections.Generic.List<string>();
             this.InitializeComponent();
             this.tp = tipo;
             this.eForm = ef;
@@ -508,8 +504,6 @@ namespace VerificadorEmails
 
         public Importar(tipoArquivoImportar tipo, VerificadorEmail.VerificadorControl ef, string caminhodb, string connectionString, string tabela)
         {
-            this.table = new System.Data.DataTable();
-            this.colunas = new System.Collections.Generic.List<string>();
             this.InitializeComponent();
             this.tp = tipo;
             this.eForm = ef;
@@ -525,8 +519,6 @@ namespace VerificadorEmails
 
         public Importar(tipoArquivoImportar tipo, VerificadorEmail.VerificadorControl ef)
         {
-            this.table = new System.Data.DataTable();
-            this.colunas = new System.Collections.Generic.List<string>();
             this.InitializeComponent();
             this.tp = tipo;
             this.eForm = ef;
@@ -534,13 +526,11 @@ namespace VerificadorEmails
         }
 
         /// <summary>
-        /// The table passed in replaces the empty one created above and becomes the data that is
+        /// The table passed in replaces the empty one the field starts with and becomes the data that is
         /// shown and handed on when OK is clicked.
         /// </summary>
         public Importar(System.Data.DataTable dt, tipoArquivoImportar tipo, VerificadorEmail.VerificadorControl ef)
         {
-            this.table = new System.Data.DataTable();
-            this.colunas = new System.Collections.Generic.List<string>();
             this.InitializeComponent();
             this.tp = tipo;
             this.table = dt;
@@ -550,8 +540,8 @@ namespace VerificadorEmails
 
         private void btnCancelar_Click(object sender, EventArgs e)
         {
-            base.DialogResult = DialogResult.Cancel;
-            base.Close();
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
         }
 
         /// <summary>
@@ -598,7 +588,7 @@ namespace VerificadorEmails
                 catch (Exception)
                 {
                     CaixaMessangem.Show(this.rm.GetString("NaoFoiPossívelImportarOsDados"), this.rm.GetString("ocorreuumErro"), eTaskDialogIcon.DialogWarning, eTaskDialogButton.Ok);
-                    base.Close();
+                    this.Close();
                 }
                 // The placeholder goes in first so that combo indices stay offset by one from
                 // table column indices. Both the OK handler and the enable check rely on this.
@@ -635,13 +625,13 @@ namespace VerificadorEmails
                     }
                 }
             }
-            catch (Exception exception2)
+            catch (Exception erro)
             {
-                CaixaMessangem.Show(exception2.Message, this.rm.GetString("ocorreuumErro"), eTaskDialogIcon.DialogWarning, eTaskDialogButton.Ok);
+                CaixaMessangem.Show(erro.Message, this.rm.GetString("ocorreuumErro"), eTaskDialogIcon.DialogWarning, eTaskDialogButton.Ok);
             }
             finally
             {
-                this.w.fechar();
+                this.working.fechar();
             }
         }
 
@@ -656,15 +646,15 @@ namespace VerificadorEmails
             // The worker thread gets the application's UI culture so that the ResourceManager
             // messages it shows come out in the selected language.
             new Thread(start) { CurrentUICulture = VerificadorEmail.VerificadorControl.ci }.Start(parameter);
-            // ShowDialog blocks here until the worker calls w.fechar() in its finally block. This
+            // ShowDialog blocks here until the worker calls working.fechar() in its finally block. This
             // keeps the user from touching the dialog while data is loading, and the call only
             // returns once the table has been reloaded.
-            this.w.ShowDialog();
+            this.working.ShowDialog();
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            base.Cursor = Cursors.WaitCursor;
+            this.Cursor = Cursors.WaitCursor;
             this.btnCancelar.Enabled = false;
             this.btnOk.Enabled = false;
             // At this point the index is always at least 1, because OK is only enabled when an
@@ -676,10 +666,10 @@ namespace VerificadorEmails
                 this.eForm.salvaEmails(this.table, this.cboColunaComEmail.SelectedIndex - 1);
             }
             this.Cursor = Cursors.Default;
-            base.DialogResult = DialogResult.OK;
+            this.DialogResult = DialogResult.OK;
             // Hiding instead of closing keeps the form object alive after ShowDialog returns.
             // Setting DialogResult is what ends the modal loop.
-            base.Hide();
+            this.Hide();
         }
 
         /// <summary>
