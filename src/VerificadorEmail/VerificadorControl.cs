@@ -26,10 +26,9 @@ namespace VerificadorEmail
         /// </summary>
         private const int QTD_MAX_TESTES = 100;
         /// <summary>
-        /// Rows per grid page. Kept as a string and converted wherever it is used, so 500 is the
-        /// only value to change.
+        /// Rows per grid page.
         /// </summary>
-        private const string QTD_MAX_PAGE = "500";
+        private const int QTD_MAX_PAGE = 500;
 
         /// <summary>
         /// Guarda a mensagem do controle na última interação.
@@ -305,9 +304,8 @@ namespace VerificadorEmail
 
         public void getEmailsTextFile(string path)
         {
-            ParameterizedThreadStart x = new ParameterizedThreadStart(importarTexto);
             // The worker takes the UI culture so its resource strings match the screen.
-            Thread thread = new Thread(x) { CurrentUICulture = ci };
+            Thread thread = new Thread(new ParameterizedThreadStart(importarTexto)) { CurrentUICulture = ci };
             thread.Start(path);
             lblMsg.Text = rm.GetString("importandoElimandoRepetidos");
             // Blocks until the import thread closes the dialog. The thread must be started before
@@ -319,8 +317,7 @@ namespace VerificadorEmail
         public void salvaEmails(DataTable dt, int indexEmailColumn)
         {
             SalvaEmailParametros paramentros = new SalvaEmailParametros(dt, indexEmailColumn);
-            ParameterizedThreadStart x = new ParameterizedThreadStart(salvaEmailsBanco);
-            Thread thread = new Thread(x) { CurrentUICulture = ci };
+            Thread thread = new Thread(new ParameterizedThreadStart(salvaEmailsBanco)) { CurrentUICulture = ci };
             thread.Start(paramentros);
             lblMsg.Text = rm.GetString("importandoElimandoRepetidos");
             working.ShowDialog();
@@ -394,7 +391,7 @@ namespace VerificadorEmail
                 while (i < fim && dr.Read())
                 {
                     i++;
-                    tablePage.Rows.Add(new object[] { dr.GetString(0), Convert.ToInt32(dr.GetValue(1)), Convert.ToString(dr.GetString(2)) });
+                    tablePage.Rows.Add(new object[] { dr.GetString(0), Convert.ToInt32(dr.GetValue(1)), dr.GetString(2) });
                 }
                 this.Cursor = Cursors.Default;
 
@@ -547,8 +544,8 @@ namespace VerificadorEmail
                     try
                     {
                         linha = dataGrid.Rows[i];
-                        int a = Convert.ToInt32(linha.Cells[2].Value);
-                        if (a == StatusToInt(status))
+                        int statusLinha = Convert.ToInt32(linha.Cells[2].Value);
+                        if (statusLinha == StatusToInt(status))
                         {
                             retorno = new object[2];
                             retorno[0] = i;
@@ -628,7 +625,7 @@ namespace VerificadorEmail
                 string msg = string.Empty;
                 Status estado = Status.NA_FILA;
                 DataGridViewRow linha;
-                bool da300 = false;
+                bool isDecididoPorRegra = false;
                 while (isRodando)
                 {
                     // No queued row is left on this page. The worker releases its connection,
@@ -641,14 +638,13 @@ namespace VerificadorEmail
                         Thread.CurrentThread.Abort();
                     }
 
-                    linha = null;
                     linha = (DataGridViewRow)arrlinha[1];
                     string email = string.Empty;
                     try
                     {
                         // Reset for every row. When it is true, the network check is skipped and
                         // the rule result is stored instead.
-                        da300 = false;
+                        isDecididoPorRegra = false;
                         dataGrid.Invoke(new MethodInvoker(delegate { email = Convert.ToString(linha.Cells[1].Value); }));
 
                         //protegendo para não checar
@@ -659,10 +655,10 @@ namespace VerificadorEmail
                             // as it was.
                             msg = rm.GetString("indefinido");
                             estado = Status.AVISO_FALSO_NEGATIVO;
-                            da300 = true;
+                            isDecididoPorRegra = true;
                         }
 
-                        if (!da300)
+                        if (!isDecididoPorRegra)
                         {
                             // The check goes through either the configured web service or MailMan.
                             // Both must return { Status, message }. A null return is counted as a
@@ -989,8 +985,7 @@ namespace VerificadorEmail
                 working.setInterrompivel(true);
                 ExportarParametro parametro = (ExportarParametro)obj;
 
-                string cmdSQL = string.Empty;
-                cmdSQL = "SELECT ";
+                string cmdSQL = "SELECT ";
                 // If the config key does not pass Util.testaChave, only the first 100 addresses
                 // are written.
                 if (!Util.testaChave(System.Convert.ToString(banco.executaEscalar("select top(1) chave from config"))))
@@ -1049,8 +1044,7 @@ namespace VerificadorEmail
             string txt = rm.GetString("exportando");
             working.setTexto(txt);
             ExportarParametro parametros = new ExportarParametro(tp, path);
-            ParameterizedThreadStart x = new ParameterizedThreadStart(exporta);
-            Thread thread = new Thread(x) { CurrentUICulture = ci };
+            Thread thread = new Thread(new ParameterizedThreadStart(exporta)) { CurrentUICulture = ci };
             isErroExportacao = false;
             thread.Start(parametros);
             lblMsg.Text = txt;
@@ -1651,15 +1645,14 @@ namespace VerificadorEmail
         private long[] getPageIndexes(int page)
         {
             long[] indexes = { 0, 0 };
-            indexes[0] = 0; indexes[1] = Convert.ToInt16(QTD_MAX_PAGE);
 
             // Page bounds are 1-based and inclusive. Page 3 with 1200 rows: f = 2 * 500 + 1 =
             // 1001, t = 1001 + 499 = 1500, clipped to 1200.
             long totalRecords = getTotalRecords();
             //index da página
-            long f = ((page - 1) * Convert.ToInt16(QTD_MAX_PAGE)) + 1;
+            long f = ((page - 1) * QTD_MAX_PAGE) + 1;
             //index da página + o total de páginas (-1 por causa do més)
-            long t = (f + (Convert.ToInt16(QTD_MAX_PAGE) - 1));
+            long t = (f + (QTD_MAX_PAGE - 1));
             //tira a margem da ultima página caso de overflow
             if (t >= totalRecords) { t = totalRecords; }
 
@@ -1695,7 +1688,7 @@ namespace VerificadorEmail
             if (total == 0)
                 return 0;
             else
-                return ((total - 1) / Convert.ToInt32(QTD_MAX_PAGE)) + 1;
+                return ((total - 1) / QTD_MAX_PAGE) + 1;
         }
 
         /// <summary>
@@ -2351,8 +2344,7 @@ namespace VerificadorEmail
         private void tsbExcel_Click(object sender, EventArgs e)
         {
             OpenFileDialog fileOpenDialog = new OpenFileDialog();
-            string cover = rm.GetString("planilhasExcel") + " (*.xls, *.xlsx)|*.xls;*.xlsx|" + rm.GetString("todosArquivos") + "|*.*";            
-            fileOpenDialog.Filter = cover;
+            fileOpenDialog.Filter = rm.GetString("planilhasExcel") + " (*.xls, *.xlsx)|*.xls;*.xlsx|" + rm.GetString("todosArquivos") + "|*.*";
             if (fileOpenDialog.ShowDialog() == DialogResult.OK)
             {
                 importarArquivo(fileOpenDialog.FileName);
