@@ -1,8 +1,4 @@
-using ChilkatDotNet2;
-using System.Data.OleDb;
 using GemBox.Spreadsheet;
-using Ionic.Zip;
-using System.Windows.Forms;
 
 namespace VerificadorEmails
 {

@@ -1,4 +1,4 @@
-// Stand-in for the PString library: the first commit only names its namespace in a using.
+// Stand-in for the PString library: the program only names its namespace in a using.
 namespace PString
 {
     internal class PString
