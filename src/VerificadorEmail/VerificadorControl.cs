@@ -375,6 +375,9 @@ namespace VerificadorEmail
             // rows to skip. Page 3 gives inicio 1001, so 1000 rows are skipped.
             if (inicio > 0)
                 inicio--;
+            // An open cell editor is closed through CellEndEdit first, so the rows are not cleared
+            // under it (Ctrl+A, Ctrl+T or Ctrl+L while an address is being edited).
+            dataGrid.EndEdit();
 
             // Each page load reads the filtered result from its first row and skips forward, so
             // later pages cost a scan of all rows before them.
@@ -1755,8 +1758,8 @@ namespace VerificadorEmail
         private void txtPagina_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Removes "-" so "-3" is read as 3, and lowers anything at or above the last page to
-            // the last page. Text that is not a number makes Convert.ToInt32 throw, and the
-            // message is shown.
+            // the last page. Text that is not a number, or one too large for an int, makes
+            // Convert.ToInt32 throw, and the message is shown.
             if (e.KeyChar == (char)Keys.Return)
             {
                 try{
@@ -1768,7 +1771,7 @@ namespace VerificadorEmail
                     }
                     pagerNavega();
                 }
-                catch (System.FormatException err)
+                catch (System.Exception err) when (err is System.FormatException || err is System.OverflowException)
                 {
                     CaixaMessangem.Show(rm.GetString("numeroInteiro"), rm.GetString("ocorreuumErro"),
                         DevComponents.DotNetBar.eTaskDialogIcon.Error, DevComponents.DotNetBar.eTaskDialogButton.OK);

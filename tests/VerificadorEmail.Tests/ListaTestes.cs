@@ -132,6 +132,29 @@ namespace VerificadorEmail.Tests
         }
 
         [Fact]
+        public void EdiçãoAbertaQuandoAddRecarregaAPáginaÉGuardadaEReturnSegue()
+        {
+            VerificadorControl controle = Ambiente.AbreControle();
+            try
+            {
+                Semeia(controle, 1, "velho@exemplo.com");
+                DataGridView grid = Ambiente.Campo<DataGridView>(controle, "dataGrid");
+                grid.Focus();
+                grid.Rows[0].Selected = true;
+                Ambiente.Chama(controle, "dataGridViewX1_KeyDown", grid, new KeyEventArgs(Keys.F2));
+                grid.EditingControl.Text = "novo@exemplo.com";
+                // Stores one more address and reloads the page, as Add a single e-mail (Ctrl+A) does.
+                Semeia(controle, 0, "mais@exemplo.com");
+                Ambiente.Chama(grid, "ProcessDialogKey", Keys.Return);
+                Assert.Equal("mais@exemplo.com:0:msg novo@exemplo.com:0:", Banco(controle));
+            }
+            finally
+            {
+                Ambiente.Fecha(controle);
+            }
+        }
+
+        [Fact]
         public void DelApagaAsLinhasSelecionadasEDescontaOTotal()
         {
             VerificadorControl controle = Ambiente.AbreControle();
@@ -253,6 +276,7 @@ namespace VerificadorEmail.Tests
         [InlineData("-2", "2", null)]
         [InlineData("9", "3", null)]
         [InlineData("dois", "dois", "An error occurred: Please enter a whole number.")]
+        [InlineData("99999999999", "99999999999", "An error occurred: Please enter a whole number.")]
         public void PáginaDigitadaComEnterVaiÀPáginaOuAvisaQueNãoÉNúmero(string digitado, string pagina, string aviso)
         {
             VerificadorControl controle = Ambiente.AbreControle();
